@@ -1,0 +1,5 @@
+using UnityEngine;
+public class UMJDemo_PlayerController : MonoBehaviour {
+
+	public float AtısForce; // shot force
+}

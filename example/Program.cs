@@ -34,8 +34,8 @@ static IEnumerable<string> State(Level l, Mermi bullet) // what the scripts did,
 	yield return "kills "+p.KilledzombieCount+", gun bullets "+p.KullanılanVucud.GetComponent<Gun>().ToplamMermiAdeti+", reward shown +"+p.GösterilecekKazanılanBullet+", KazanmaLevel "+p.KazanmaLevel;
 	yield return "GameRemote: barrels kept "+l.Remote.Barrels.Count+", TotalZombie "+l.Remote.TotalZombie;
 	foreach(Barrel b in l.Barrels)
-		yield return b.gameObject.name+(b==null ? " removed" : !b.Patlama ? " kept" : " exploded, fire "+(b.ParticleExplosion.emit ? "on" : "off"));
+		yield return "barrel "+(l.Barrels.IndexOf(b)+1)+(b==null ? " removed" : !b.Patlama ? " kept" : " exploded, fire "+(b.ParticleExplosion.emit ? "on" : "off"));
 	foreach(xZombi1Kontrol z in l.Zombies)
-		yield return z.TasıyanObj.name+(z.TasıyanObj==null ? " removed" : ": "+z.AnimationObj.animation.playing+", HealtPoint "+z.HealtPoint+", agent speed "+z.TasıyanObj.GetComponent<NavMeshAgent>().speed);
+		yield return "zombie "+(l.Zombies.IndexOf(z)+1)+(z.TasıyanObj==null ? " removed" : ": "+z.AnimationObj.animation.playing+", HealtPoint "+z.HealtPoint+", agent speed "+z.TasıyanObj.GetComponent<NavMeshAgent>().speed);
 	yield return "bullet "+(bullet==null ? "removed" : "flying");
 }

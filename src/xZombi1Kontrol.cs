@@ -1,6 +1,5 @@
 using System.Collections; using System.Collections.Generic;
 using UnityEngine;
-using System.Collections;
 public class xZombi1Kontrol : MonoBehaviour {
 
 	

@@ -13,8 +13,7 @@ public class Barrel : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		int rasgele = Random.Range(0,2);// if barrel won't an object with 50%
-		if(rasgele==0) // destroy the barrel
+		if(Random.Range(0,2)==0) // if barrel won't an object with 50%, destroy the barrel
 			{Destroy(this.gameObject);}
 		else // add the list
 			{
@@ -59,7 +58,7 @@ public class Barrel : MonoBehaviour {
 				GameObject.FindGameObjectWithTag("Player").GetComponent<Player>().audio.PlayOneShot(GameObject.FindGameObjectWithTag("Player").GetComponent<Player>().SesOlme); // play sound
 				GameObject.FindGameObjectWithTag("Reklam").GetComponent<AdmobVNTIS_Interstitial>().Reklamac(); // show ad
 			}else  // player injured
-			if(Vector3.Distance(this.transform.position,GameObject.FindGameObjectWithTag("Player").transform.position)<18-0)
+			if(Vector3.Distance(this.transform.position,GameObject.FindGameObjectWithTag("Player").transform.position)<18)
 			{
 				GameObject.FindGameObjectWithTag("Player").GetComponent<Player>().YaraZamanı=4; 
 				GameObject.FindGameObjectWithTag("Player").GetComponent<Player>().audio.PlayOneShot(GameObject.FindGameObjectWithTag("Player").GetComponent<Player>().SesDarbeAlma);

@@ -12,16 +12,16 @@ public class Level {
 	public Level() // an empty level with its remote, ads and player
 	{
 		Engine.Clear();
-		Vector3 player=new Vector3();
-		Remote=Obj("game remote",player,null,"Gameremote").AddComponent<GameRemote>();
-		Ad=Obj("ads",player,null,"Reklam").AddComponent<AdmobVNTIS_Interstitial>();
-		GameObject p=Obj("player",player,null,"Player");
+		Vector3 origin=new Vector3();
+		Remote=Obj("game remote",origin,null,"Gameremote").AddComponent<GameRemote>();
+		Ad=Obj("ads",origin,null,"Reklam").AddComponent<AdmobVNTIS_Interstitial>();
+		GameObject p=Obj("player",origin,null,"Player");
 		Player=p.AddComponent<Player>();
 		p.AddComponent<UMJDemo_PlayerController>();
 		p.AddComponent<AudioSource>();
 		Player.SesOlme=new AudioClip();
 		Player.SesDarbeAlma=new AudioClip();
-		Player.KullanılanVucud=Obj("gun",player,p.transform);
+		Player.KullanılanVucud=Obj("gun",origin,p.transform);
 		Player.KullanılanVucud.AddComponent<Gun>();
 	}
 	public xZombi1Kontrol Zombie(Vector3 at) // carrier with the agent, body with the script
